@@ -15,6 +15,7 @@ namespace AdvPostor
     using System.Collections.Generic;
     using System.Net;
     using System.Reflection;
+    using AppContext = AliCS.Plugin.AppContext;
 
     public class Plugin : IPlugin
     {
@@ -26,6 +27,14 @@ namespace AdvPostor
         private bool pluginIsLoaded;
         private const string _fmp_pr_0_n = "_fmp.pr._0.n";
         private Cookie ck;
+
+        public Plugin(AppContext app)
+        {
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            this.App = app;
+            this.AssemblyName = assembly.GetName().Name;
+            this.Version = assembly.GetName().Version;
+        }
 
         public string AssemblyName
         {

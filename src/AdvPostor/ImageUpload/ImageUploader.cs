@@ -121,5 +121,23 @@ namespace AdvPostor.ImageUpload
         }
 
         public string PageCode { get; set; }
+
+        public override void PushDataField(Dictionary<string, object> data, string nomodify)
+        {
+            if (this.Paramers == null)
+            {
+                this.Paramers = new Dictionary<string, object>();
+            }
+
+            foreach (KeyValuePair<string, object> pair in data)
+            {
+                if (pair.Key == nomodify && this.Paramers.ContainsKey(pair.Key))
+                {
+                    continue;
+                }
+
+                this.Paramers[pair.Key] = pair.Value;
+            }
+        }
     }
 }
