@@ -30,10 +30,10 @@ namespace AdvPostor
 
         public Plugin(AppContext app)
         {
-            Assembly assembly = Assembly.GetExecutingAssembly();
+            AssemblyName name = Assembly.GetExecutingAssembly().GetName();
             this.App = app;
-            this.AssemblyName = assembly.GetName().Name;
-            this.Version = assembly.GetName().Version;
+            this.AssemblyName = name.Name;
+            this.Version = name.Version;
         }
 
         public string AssemblyName
