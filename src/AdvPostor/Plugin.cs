@@ -157,8 +157,8 @@ namespace AdvPostor
         }
 
         /// <summary>
-        /// The text property is named Messsage but is bound to the JSON key msg, so the key decides
-        /// what gets filled.
+        /// The text property Message is bound to the JSON key msg, so the key decides what gets
+        /// filled.
         /// </summary>
         public class Msg
         {
@@ -174,7 +174,7 @@ namespace AdvPostor
             }
 
             [JsonProperty("msg")]
-            public string Messsage
+            public string Message
             {
                 get { return this.msg; }
                 set { this.msg = value; }

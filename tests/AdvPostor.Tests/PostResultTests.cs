@@ -17,7 +17,7 @@ namespace AdvPostor.Tests
             Assert.Equal("success", global.Type);
             Assert.Equal("http://a/ok", global.SuccessUrl);
             Assert.Equal("200", global.Message[0].Code);
-            Assert.Equal("done", global.Message[0].Messsage);
+            Assert.Equal("done", global.Message[0].Message);
             Assert.Equal("info", global.Message[0].Type);
             Assert.Null(result.Models.FormError);
         }
