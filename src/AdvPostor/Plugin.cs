@@ -20,13 +20,13 @@ namespace AdvPostor
     public class Plugin : IPlugin
     {
         private Version pluginVersion;
-        private string pluginAssembly;
+        private string pluginAssemblyName;
         private string pluginDetail;
         private AppContext pluginAppContext;
         internal const string PluginsFolder = "Plugins";
         private bool pluginIsLoaded;
         private const string _fmp_pr_0_n = "_fmp.pr._0.n";
-        private Cookie ck;
+        private Cookie cookie;
 
         public Plugin(AppContext app)
         {
@@ -40,11 +40,11 @@ namespace AdvPostor
         {
             get
             {
-                return this.pluginAssembly;
+                return this.pluginAssemblyName;
             }
             private set
             {
-                this.pluginAssembly = value;
+                this.pluginAssemblyName = value;
             }
         }
 

@@ -73,7 +73,7 @@ namespace AdvPostor.ImageUpload
             }
 
             [JsonProperty("fs_url")]
-            public string Fsurl
+            public string FsUrl
             {
                 get { return this.fs_url; }
                 set { this.fs_url = value; }

@@ -16,7 +16,7 @@ namespace AdvPostor.ImageUpload
         private bool realImageUse;
         private CookieContainer container;
         protected readonly string Referer;
-        private bool isPostnew;
+        private bool isPostNew;
         private int imageCount;
 
         public bool UseRealImage
@@ -47,11 +47,11 @@ namespace AdvPostor.ImageUpload
         {
             protected get
             {
-                return this.isPostnew;
+                return this.isPostNew;
             }
             set
             {
-                this.isPostnew = value;
+                this.isPostNew = value;
             }
         }
 
