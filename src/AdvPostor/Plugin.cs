@@ -130,30 +130,30 @@ namespace AdvPostor
         /// </summary>
         public class GlobalMessageClass
         {
-                private string type;
-                private string successUrl;
-                private Plugin.Msg[] message;
+            private string type;
+            private string successUrl;
+            private Plugin.Msg[] message;
 
-                [JsonProperty("type")]
-                public string Type
-                {
-                    get { return this.type; }
-                    set { this.type = value; }
-                }
+            [JsonProperty("type")]
+            public string Type
+            {
+                get { return this.type; }
+                set { this.type = value; }
+            }
 
-                [JsonProperty("successUrl")]
-                public string SuccessUrl
-                {
-                    get { return this.successUrl; }
-                    set { this.successUrl = value; }
-                }
+            [JsonProperty("successUrl")]
+            public string SuccessUrl
+            {
+                get { return this.successUrl; }
+                set { this.successUrl = value; }
+            }
 
-                [JsonProperty("message")]
-                public Plugin.Msg[] Message
-                {
-                    get { return this.message; }
-                    set { this.message = value; }
-                }
+            [JsonProperty("message")]
+            public Plugin.Msg[] Message
+            {
+                get { return this.message; }
+                set { this.message = value; }
+            }
         }
 
         /// <summary>
@@ -210,22 +210,22 @@ namespace AdvPostor
         /// </summary>
         public class ModelsClass
         {
-                private Plugin.GlobalMessageClass globalMessage;
-                private Dictionary<string, Plugin.FormErrorMessage> formError;
+            private Plugin.GlobalMessageClass globalMessage;
+            private Dictionary<string, Plugin.FormErrorMessage> formError;
 
             [JsonProperty("globalMessage")]
-                public Plugin.GlobalMessageClass GlobalMessage
-                {
-                    get { return this.globalMessage; }
-                    set { this.globalMessage = value; }
-                }
+            public Plugin.GlobalMessageClass GlobalMessage
+            {
+                get { return this.globalMessage; }
+                set { this.globalMessage = value; }
+            }
 
-                [JsonProperty("formError")]
-                public Dictionary<string, Plugin.FormErrorMessage> FormError
-                {
-                    get { return this.formError; }
-                    set { this.formError = value; }
-                }
+            [JsonProperty("formError")]
+            public Dictionary<string, Plugin.FormErrorMessage> FormError
+            {
+                get { return this.formError; }
+                set { this.formError = value; }
+            }
         }
     }
 }
